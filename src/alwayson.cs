@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class AlwaysOn : logicobject {
+
+	void Start () {
+		active = true;
+	}
+}

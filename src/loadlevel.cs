@@ -1,0 +1,16 @@
+using UnityEngine;
+using System.Collections;
+
+public class LoadLevel : MonoBehaviour {
+	public string nextLevel;
+	
+	IEnumerator wait() {
+		yield return new WaitForSeconds(5.0f);
+	}
+	
+	void OnTriggerEnter() {
+		wait();
+		Debug.Log("Level complete. Loading: " + nextLevel);
+		Application.LoadLevel(nextLevel);
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class logicobject : MonoBehaviour {
+
+	public bool active;
+}
