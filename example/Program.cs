@@ -25,6 +25,7 @@ exit.nextLevel = "level2";
 
 foreach (Component selected in new Component[] { gate, all, door, pillar }) selected.gameObject.SendMessage("OnDrawGizmosSelected");
 foreach (var o in objects) o.SendMessage("Start");
+Time.deltaTime = 0.02f;
 Run("start", 1);
 Run("on sticky", 10, sticky);
 Run("on plate", 10, plate);
@@ -51,7 +52,6 @@ T Make<T>(string name, float x = 0, bool pressable = false) where T : Component,
 void Run(string step, int frames, Component touched = null, string message = "OnTriggerEnter") {
 	touched?.gameObject.SendMessage(message);
 	for (int i = 0; i < frames; i++) {
-		Time.deltaTime = 0.02f;
 		foreach (var o in objects) o.SendMessage("Update");
 	}
 	Console.WriteLine($"{step}: plate {plate.active}, sticky {sticky.active}, switch {toggle.active}, power {power.active}, gate {gate.active}, all {all.active}; "
