@@ -1,4 +1,4 @@
-// The example level: does the engine's part for one level built of the scripts.
+// The example level: does the engine's part for one level.
 using UnityEngine;
 
 var objects = new List<GameObject>();
@@ -23,17 +23,16 @@ var pillar = Make<Stretcher>("pillar", 14);
 var exit = Make<LoadLevel>("exit", 16);
 exit.nextLevel = "level2";
 
-foreach (Component selected in new Component[] { gate, all, door, pillar }) selected.gameObject.SendMessage("OnDrawGizmosSelected");
+foreach (var o in objects) o.SendMessage("OnDrawGizmosSelected");
 foreach (var o in objects) o.SendMessage("Start");
 Time.deltaTime = 0.02f;
-Run("start", 1);
 Run("on sticky", 10, sticky);
 Run("on plate", 10, plate);
 Run("on switch", 10, toggle);
 Run("off plate", 10, plate, "OnTriggerExit");
 Run("on switch again", 10, toggle);
 for (player.position = new Vector3(10, 0, 0); player.position.x < 20; player.position += new Vector3(3, 0, 0)) Run($"player at {player.position}", 1);
-exit.gameObject.SendMessage("OnTriggerEnter");
+Run("at the exit, 5 s", 260, exit);
 
 T Make<T>(string name, float x = 0, bool pressable = false) where T : Component, new() {
 	var o = new GameObject(name);
@@ -48,12 +47,10 @@ T Make<T>(string name, float x = 0, bool pressable = false) where T : Component,
 	return o.AddComponent<T>();
 }
 
-// The player touches an object; the frames play; the level's state is printed.
 void Run(string step, int frames, Component touched = null, string message = "OnTriggerEnter") {
 	touched?.gameObject.SendMessage(message);
 	for (int i = 0; i < frames; i++) {
 		foreach (var o in objects) o.SendMessage("Update");
 	}
-	Console.WriteLine($"{step}: plate {plate.active}, sticky {sticky.active}, switch {toggle.active}, power {power.active}, gate {gate.active}, all {all.active}; "
-		+ $"door {door.transform.position}, lift {lift.transform.position}, pillar {pillar.transform.localScale.y}, fan {fan.transform.eulerAngles}");
+	Console.WriteLine($"{step}: power {power.active}, gate {gate.active}, all {all.active}; door {door.transform.position}, lift {lift.transform.position}, pillar {pillar.transform.localScale.y}, fan {fan.transform.eulerAngles}");
 }

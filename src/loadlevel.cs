@@ -8,8 +8,8 @@ public class LoadLevel : MonoBehaviour {
 		yield return new WaitForSeconds(5.0f);
 	}
 	
-	void OnTriggerEnter() {
-		wait();
+	IEnumerator OnTriggerEnter() {
+		yield return wait();
 		Debug.Log("Level complete. Loading: " + nextLevel);
 		Application.LoadLevel(nextLevel);
 	}

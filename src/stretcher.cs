@@ -13,14 +13,14 @@ public class Stretcher : MonoBehaviour {
 		Vector3 newPosition = transform.position;
 		if(grower.active) {
 			if(transform.localScale.y < maxSize) {
-				newScale.y += growSpeed;
-				newPosition.y += 0.5f * growSpeed;
+				newScale.y += growSpeed * Time.deltaTime;
+				newPosition.y += 0.5f * growSpeed * Time.deltaTime;
 			}
 		}
 		if(shrinker.active) {
 			if(transform.localScale.y > minSize) {
-				newScale.y -= growSpeed;
-				newPosition.y -= 0.5f * growSpeed;
+				newScale.y -= growSpeed * Time.deltaTime;
+				newPosition.y -= 0.5f * growSpeed * Time.deltaTime;
 			}
 		}
 		transform.localScale = newScale;

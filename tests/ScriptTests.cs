@@ -1,7 +1,6 @@
 using UnityEngine;
 using Xunit;
 
-// One class: the console, Time.deltaTime and Gizmos.color are shared.
 public class ScriptTests {
 	static T Make<T>(float x = 0) where T : Component, new() {
 		var component = new GameObject("o").AddComponent<T>();
@@ -24,7 +23,6 @@ public class ScriptTests {
 		return light;
 	}
 
-	// Sends the message to each component's object, and returns what that wrote to the console.
 	static string Send(string message, params Component[] components) {
 		var log = new StringWriter();
 		Console.SetOut(log);
@@ -115,7 +113,8 @@ public class ScriptTests {
 	public void StretcherGrowsAndShrinksWithinItsBounds() {
 		var pillar = Make<Stretcher>();
 		(pillar.grower, pillar.shrinker) = (On(), Make<AlwaysOn>());
-		foreach (var (frames, scale, y) in new[] { (1, 2f, 0.5f), (9, 5f, 2f), (-1, 4f, 1.5f), (-9, 1f, 0f) }) {
+		Time.deltaTime = 0.5f;
+		foreach (var (frames, scale, y) in new[] { (1, 1.5f, 0.25f), (9, 5f, 2f), (-1, 4.5f, 1.75f), (-9, 1f, 0f) }) {
 			(pillar.grower.active, pillar.shrinker.active) = (frames > 0, frames < 0);
 			for (int i = 0; i < Math.Abs(frames); i++) Send("Update", pillar);
 			Assert.Equal((scale, y), (pillar.transform.localScale.y, pillar.transform.position.y));
@@ -146,7 +145,8 @@ public class ScriptTests {
 	public void LoadLevelLoadsTheNextLevel() {
 		var exit = Make<LoadLevel>();
 		exit.nextLevel = "level2";
-		Assert.Equal("Level complete. Loading: level2\nWould load level level2\n", Send("OnTriggerEnter", exit));
+		Time.deltaTime = 1;
+		Assert.Equal(("", "Level complete. Loading: level2\nWould load level level2\n"), (Send("OnTriggerEnter", exit) + Send("Update", exit, exit, exit, exit), Send("Update", exit, exit, exit)));
 	}
 
 	[Fact]

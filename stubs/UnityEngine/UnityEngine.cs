@@ -1,4 +1,5 @@
-// A plain stand-in for the Unity engine, not Unity. What the engine would show or play, it writes to the console.
+// A plain stand-in for the Unity engine, not Unity.
+using System.Collections;
 using System.Reflection;
 
 namespace UnityEngine {
@@ -8,7 +9,7 @@ namespace UnityEngine {
 		public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator *(float f, Vector3 v) => new(f * v.x, f * v.y, f * v.z);
 		public static Vector3 operator *(Vector3 v, float f) => f * v;
-		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + Math.Clamp(t, 0, 1) * (b - a);
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + t * (b - a);
 		public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
 	}
 
@@ -21,13 +22,13 @@ namespace UnityEngine {
 		public static Color green => new(0, 1, 0, 1);
 		public static Color yellow => new(1, 0.92f, 0.016f, 1);
 		public static Color red => new(1, 0, 0, 1);
-		public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
 	}
 
 	public class GameObject {
 		public string name;
 		public Transform transform;
 		internal List<Component> components = new();
+		internal List<IEnumerator> routines = new();
 
 		public GameObject(string name) {
 			this.name = name;
@@ -40,15 +41,20 @@ namespace UnityEngine {
 			return component;
 		}
 
-		// Calls each component's parameterless method of that name, found on its class or a base class.
+		// Calls each component's method of that name, found on its class or a base class.
 		public void SendMessage(string methodName) {
 			foreach (Component component in components) {
 				Type type = component.GetType();
 				MethodInfo method;
-				while ((method = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, Type.EmptyTypes)) == null && (type = type.BaseType) != null) { }
-				method?.Invoke(component, null);
+				while ((method = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)) == null && (type = type.BaseType) != null) { }
+				if (method?.Invoke(component, null) is IEnumerator routine) routines.Add(routine);
 			}
+			if (methodName == "Update") routines.RemoveAll(routine => !Resume(routine));
 		}
+
+		// Runs a coroutine, after each Update, to its next yield, unless what it waits on still runs.
+		static bool Resume(IEnumerator routine) => routine.Current is IEnumerator inner && Resume(inner)
+			|| routine.Current is WaitForSeconds wait && (wait.seconds -= Time.deltaTime) > 0 || routine.MoveNext();
 	}
 
 	public class Component {
@@ -57,13 +63,8 @@ namespace UnityEngine {
 		public Renderer renderer => GetComponent<Renderer>();
 		public T GetComponent<T>() => gameObject.components.OfType<T>().FirstOrDefault();
 
-		public T GetComponentInChildren<T>() {
-			T found = GetComponent<T>();
-			foreach (Transform child in transform.children) {
-				found ??= child.GetComponentInChildren<T>();
-			}
-			return found;
-		}
+		public T GetComponentInChildren<T>() where T : Component
+			=> GetComponent<T>() ?? transform.children.Select(child => child.GetComponentInChildren<T>()).FirstOrDefault(found => found != null);
 	}
 
 	public class Transform : Component {
@@ -75,11 +76,11 @@ namespace UnityEngine {
 	public class MonoBehaviour : Component { }
 
 	public class Light : Component {
-		public Color color = Color.white;
+		public Color color;
 	}
 
 	public class Material {
-		public Color color = Color.white;
+		public Color color;
 	}
 
 	public class Renderer : Component {
@@ -94,7 +95,9 @@ namespace UnityEngine {
 		public Vector3 center;
 	}
 
-	public record WaitForSeconds(float seconds);
+	public record WaitForSeconds(float seconds) {
+		public float seconds = seconds;
+	}
 
 	public static class Time {
 		public static float deltaTime;
