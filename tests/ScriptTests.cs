@@ -124,7 +124,7 @@ public class ScriptTests {
 	[Fact]
 	public void ProxyControllerFollowsNearnessWithinRange() {
 		var lift = Make<proxycontroller>();
-		(lift.controller, lift.openPosition, lift.range, lift.closeDistance) = (Make<Light>().transform, new Vector3(0, 2, 0), 10, 2);
+		(lift.controller, lift.openPosition, lift.range, lift.closeDistance) = (new GameObject("player").transform, new Vector3(0, 2, 0), 10, 2);
 		foreach (var (x, z, y) in new[] { (3f, 4f, 1.25f), (0f, 1f, 2f), (8f, 8f, 2f) }) {
 			lift.controller.position = new Vector3(x, 9, z);
 			Send("Update", lift);
